@@ -62,5 +62,15 @@ namespace InterfaceBuilder
                 );
             currentY -= 16 + 24;
         }
+
+        public void AddFloatSlider(Configurable<float> conf, string desc, float min, float max, int length, byte decimals)
+        {
+            // The slider is length wide, so its label starts 8 past its end.
+            _activeTab._AddItem(new OpFloatSlider(conf, new Vector2(marginX, currentY), length, decimals, min, max) { description = desc });
+            _activeTab._AddItem(
+                new OpLabel(new Vector2(marginX + length + 8, currentY - 6), labelSize, desc)
+                );
+            currentY -= 16 + 24;
+        }
     }
 }
