@@ -63,7 +63,9 @@ public class PluginTests
     {
         Control<OpCheckBox>().cfg.Value = true;
         var player = NewPlayer(1.2f);
+        var idle = NewPlayer(1.2f);
         Assert.Equal(1.209, Frame(player, 1), 4);
+        Assert.Equal(1.2, Frame(idle, 0), 4);
         Assert.Equal(1.218, Frame(player, -1), 4);
         Assert.Equal(1.218, Frame(player, 1, jmp: true), 4);
         Assert.Equal(1.2, Frame(player, 1, y: 1), 4);
@@ -77,13 +79,15 @@ public class PluginTests
     }
 
     [Fact]
-    public void SwitchKeyTurnsAccelerationOnUntilANewPlayer()
+    public void SwitchKeyTurnsAccelerationOnAndOffUntilANewPlayer()
     {
         var player = NewPlayer(1.2f);
+        var other = NewPlayer(1.2f);
         Assert.Equal(1.2, Frame(player, 1), 4);
         Assert.Equal(1.209, Frame(player, 1, key: KeyCode.B), 4);
+        Frame(other, 0, key: KeyCode.B);
         Assert.Equal(1.218, Frame(player, 1), 4);
-        Assert.Equal(1.218, Frame(player, 1, key: KeyCode.B), 4);
+        Assert.Equal(1.2, Frame(player, 1, key: KeyCode.B), 4);
         Assert.Equal(1.5, Frame(NewPlayer(1.5f), 1), 4);
     }
 }

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using BepInEx;
 
@@ -6,9 +7,15 @@ namespace RunAcceleration
     [BepInPlugin("obvovo.runAcc", "Smooth acceleration of running speed.", "1.0.2")]
     public class RunAcceleration : BaseUnityPlugin
     {
-        private bool needToInitCat;
-        private float acc, minAcc, maxAcc;
-        private bool isEnabled;
+        // Each player keeps its own state, so in co-op one player's update leaves another's alone.
+        private class PlayerState
+        {
+            public bool needToInitCat;
+            public float acc, minAcc, maxAcc;
+            public bool isEnabled;
+        }
+
+        private readonly ConditionalWeakTable<Player, PlayerState> states = new ConditionalWeakTable<Player, PlayerState>();
 
         public void OnEnable()
         {
@@ -26,46 +33,53 @@ namespace RunAcceleration
         private void Player_ctor(On.Player.orig_ctor orig, Player self, AbstractCreature abstractCreature, World world)
         {
             orig(self, abstractCreature, world);
-            needToInitCat = true;
+            var state = states.GetOrCreateValue(self);
+            state.needToInitCat = true;
             // Each new player resets the hotkey toggle to the saved setting.
-            isEnabled = Cfg.IsEnable.Value;
+            state.isEnabled = Cfg.IsEnable.Value;
         }
 
         private void Player_MovementUpdate(On.Player.orig_MovementUpdate orig, Player player, bool eu)
         {
+            var state = states.GetOrCreateValue(player);
             if (Input.GetKeyDown(Cfg.SwitchEnableStateKey.Value))
-                isEnabled = !isEnabled;
-
-            if (isEnabled)
             {
-                if (needToInitCat)
+                state.isEnabled = !state.isEnabled;
+                // Turning it off gives the player back the base speed.
+                if (!state.isEnabled && !state.needToInitCat)
+                    player.slugcatStats.runspeedFac = state.acc = state.minAcc;
+            }
+
+            if (state.isEnabled)
+            {
+                if (state.needToInitCat)
                 {
-                    needToInitCat = false;
+                    state.needToInitCat = false;
                     // Captured once per new player, before line 160 writes runspeedFac; reading it
                     // later would pick up the already boosted value as the base.
-                    acc = player.slugcatStats.runspeedFac;
-                    minAcc = acc;
-                    maxAcc = acc * Cfg.Acceleration.Value;
+                    state.acc = player.slugcatStats.runspeedFac;
+                    state.minAcc = state.acc;
+                    state.maxAcc = state.acc * Cfg.Acceleration.Value;
                 }
                 // Speed grows only while no special animation plays and input is purely
                 // horizontal. With jump held, acc holds steady; any other input drops it back to
                 // minAcc.
                 if (player.animation == Player.AnimationIndex.None && player.input[0].x != 0 && player.input[0].y == 0)
                 {
-                    if (acc < maxAcc && !player.input[0].jmp)
+                    if (state.acc < state.maxAcc && !player.input[0].jmp)
                     {
                         // With base 1 and factor 1.75, top speed comes after about 84 updates
                         // (0.75 / 0.009). The last step can overshoot maxAcc by less than 0.009.
-                        acc += 0.009f;
+                        state.acc += 0.009f;
                     }
                 }
                 else
                 {
-                    acc = minAcc;
+                    state.acc = state.minAcc;
                 }
 
                 // Set before orig so this update's movement already uses it.
-                player.slugcatStats.runspeedFac = acc;
+                player.slugcatStats.runspeedFac = state.acc;
             }
 
             orig(player, eu);
