@@ -12,7 +12,7 @@ namespace InterfaceBuilder
         private const float LABEL_WIDTH = 300;
         private readonly float marginX;
         private readonly float startPosY;
-        private readonly UnityEngine.Vector2 labelSize;
+        private readonly Vector2 labelSize;
         private float currentY;
         private OpTab _activeTab;
 
@@ -20,7 +20,7 @@ namespace InterfaceBuilder
         {
             this._activeTab = activeTab;
             currentY = startPosY;
-            labelSize = new UnityEngine.Vector2(LABEL_WIDTH, 40);
+            labelSize = new Vector2(LABEL_WIDTH, 40);
             this.startPosY = startPosY;
             this.marginX = marginX;
         }

@@ -55,7 +55,7 @@ namespace RunAcceleration
                 if (state.needToInitCat)
                 {
                     state.needToInitCat = false;
-                    // Captured once per new player, before line 160 writes runspeedFac; reading it
+                    // Captured once per new player, before this update writes runspeedFac; reading it
                     // later would pick up the already boosted value as the base.
                     state.acc = player.slugcatStats.runspeedFac;
                     state.minAcc = state.acc;
